@@ -70,7 +70,7 @@ namespace FenraNix
         {
             //  Ez bizony az algoritmusnak köszönhetõen igen bonyi, lásd ugye a gy-t, stb...
             //
-            string[]  Kételemûek = {     "dzs",
+            string[]  Kételeműek = {     "dzs",
                                          "cs",
                                          "dz",
                                          "gy",
@@ -92,16 +92,16 @@ namespace FenraNix
                 // of "dz", or "dzs" would split into "dz" and "s".
                 while (true)
                 {
-                    if (temp.Length >= Kételemûek[i].Length
-                        && temp.Substring(0, Kételemûek[i].Length) == Kételemûek[i])
+                    if (temp.Length >= Kételeműek[i].Length
+                        && temp.Substring(0, Kételeműek[i].Length) == Kételeműek[i])
                     {
-                        betűk.Add(Kételemûek[i]);
-                        temp = temp.Substring(Kételemûek[i].Length, temp.Length - Kételemûek[i].Length);
+                        betűk.Add(Kételeműek[i]);
+                        temp = temp.Substring(Kételeműek[i].Length, temp.Length - Kételeműek[i].Length);
                         van = true;
                         break;
                     }
                     i++;
-                    if (i >= Kételemûek.Length)  break;
+                    if (i >= Kételeműek.Length)  break;
                 }
                 // When no multi-character letter matches, one character is taken; a '-' syllable
                 // mark is consumed but never stored, while spaces are kept as letters.
@@ -170,9 +170,9 @@ namespace FenraNix
                 string val="";
                 // The joined letters give the sentence without its '-' marks, since those were
                 // never stored.
-                foreach (string betû in betűk)
+                foreach (string betű in betűk)
                 {
-                    val += betû;
+                    val += betű;
                 }
                 return val;
             }
